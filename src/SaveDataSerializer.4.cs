@@ -353,7 +353,7 @@ public sealed partial class SaveDataSerializer : TypeModel
         int version = value.Version;
         // A Version of zero writes nothing, and a reader leaves the field at its default, so zero
         // round-trips without using any bytes.
-        if (version != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteInt32(version, dest); }
+        if (version != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(version, dest); }
 
         List<SaveData.JsonItem> items = value.Items;
         // A null Items list writes nothing; on reading, the list is created only if at least one
@@ -482,7 +482,7 @@ public sealed partial class SaveDataSerializer : TypeModel
     {
         if (value.GetType() != typeof(SaveData.Config)) { TypeModel.ThrowUnexpectedSubtype(typeof(SaveData.Config), value.GetType()); }
         int version = value.Version;
-        if (version != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteInt32(version, dest); }
+        if (version != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(version, dest); }
 
         Dictionary<string, string> configDictionary = value.ConfigDictionary;
         if (configDictionary == null) {  }
@@ -602,7 +602,7 @@ public sealed partial class SaveDataSerializer : TypeModel
         int quantity = value.Quantity;
         // A Quantity of zero is omitted, so a reader cannot tell an explicit zero from a missing
         // field.
-        if (quantity != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest); ProtoWriter.WriteInt32(quantity, dest); }
+        if (quantity != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(quantity, dest); }
 
 
         string charm = value.Charm;
@@ -611,7 +611,7 @@ public sealed partial class SaveDataSerializer : TypeModel
 
 
         int enchantmentLevel = value.EnchantmentLevel;
-        if (enchantmentLevel != default(int)) { ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest); ProtoWriter.WriteInt32(enchantmentLevel, dest); }
+        if (enchantmentLevel != default(int)) { ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest); ProtoWriter.WriteInt32(enchantmentLevel, dest); }
 
         // Each save index is written as its own unpacked varint with field 5 and no length prefix;
         // a negative int32 varint takes 10 bytes.
@@ -621,7 +621,7 @@ public sealed partial class SaveDataSerializer : TypeModel
         {
             foreach (int saveIndex in givenToSave)
             {
-                ProtoWriter.WriteFieldHeader(5, WireType.Varint, dest);
+                ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(saveIndex, dest);
             }
         }

@@ -11,7 +11,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(global::AchievementID obj, global::ProtoBuf.ProtoWriter dest)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         int num = (int)obj;
         // This range must match the declared AchievementID values. The same bounds are checked
         // again in Read.
@@ -45,7 +45,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static void Write(global::GoodieSlot obj, global::ProtoBuf.ProtoWriter dest)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         int num = (int)obj;
         // These bounds must match both the GoodieSlot declaration and the check in Read.
         if (num >= 0 && num <= 19)
@@ -84,19 +84,19 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
         int num = obj.dungeonEventType;
         if (num != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         int num2 = obj.DECID;
         if (num2 != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         }
         int num3 = obj.source;
         if (num3 != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num3, writer);
         }
         // A null string writes nothing. An empty string is still written with field 4.
@@ -188,13 +188,13 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
         int num = obj.x;
         if (num != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
         }
         int num2 = obj.y;
         if (num2 != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(num2, writer);
         }
     }
@@ -256,7 +256,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
     /// Each key here must match the key knownTypes assigns to the same type, and the same key in
     /// Deserialize. A key with no case writes nothing.
     /// </summary>
-    protected internal override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter writer)
+    protected override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter writer)
     {
         switch (key)
         {
@@ -383,7 +383,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
     /// The key selects the reader for its type. value is the existing instance to fill, or null. An
     /// unknown key returns null.
     /// </summary>
-    protected internal override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
+    protected override object Deserialize(int key, object value, global::ProtoBuf.ProtoReader source)
     {
         switch (key)
         {

@@ -64,7 +64,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		int num4 = value.SlotNumber;
 		if (num4 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num4, writer);
 		}
 		global::System.DateTime dateTime7 = value.LastSaved;
@@ -150,13 +150,13 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		// applies to fields 7, 16, 23, 26 and 29.
 		if (flag22)
 		{
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(flag22, writer);
 		}
 		bool flag23 = value.TutorialShown;
 		if (flag23)
 		{
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(flag23, writer);
 		}
 		string text24 = value.Place;
@@ -208,7 +208,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		int num31 = value.CampaingDuration;
 		if (num31 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num31, writer);
 		}
 		Dungeon dungeon32 = value.CurrentDungeon;
@@ -250,7 +250,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		bool flag40 = value.InitialQuestCompleted;
 		if (flag40)
 		{
-			ProtoWriter.WriteFieldHeader(16, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(flag40, writer);
 		}
 		// Dictionary entries go out in the dictionary's enumeration order, which is not guaranteed
@@ -378,7 +378,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		bool flag62 = value.NewGamePlusAvailable;
 		if (flag62)
 		{
-			ProtoWriter.WriteFieldHeader(23, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(23, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(flag62, writer);
 		}
 		global::System.Collections.Generic.List<global::SaveData.MonsterEntry> list63 = value.MonsterManualEntries;
@@ -407,19 +407,19 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		int num68 = value.NewGamePlus;
 		if (num68 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(25, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num68, writer);
 		}
 		bool flag69 = value.IsMasterEnabled;
 		if (flag69)
 		{
-			ProtoWriter.WriteFieldHeader(26, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(flag69, writer);
 		}
 		int num70 = value.NumPartyChanges;
 		if (num70 != 0)
 		{
-			ProtoWriter.WriteFieldHeader(27, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(27, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(num70, writer);
 		}
 		SaveData.Achievements achievements71 = value.Achievements;
@@ -433,7 +433,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		bool flag73 = value.PinkTroglodytes;
 		if (flag73)
 		{
-			ProtoWriter.WriteFieldHeader(29, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(29, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(flag73, writer);
 		}
 		string text74 = value.playthrough_id;
