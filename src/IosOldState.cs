@@ -1,0 +1,6 @@
+public enum IosOldState
+{
+    NotPurchased,
+    Installed,
+    Enabled
+}

@@ -1,0 +1,6 @@
+public enum OldDLCState
+{
+    NotPurchased,
+    Installed,
+    Enabled
+}

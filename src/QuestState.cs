@@ -1,0 +1,10 @@
+public enum QuestState
+{
+    QuestLocked,
+    QuestUnlocked,
+    QuestInProgress,
+    BonusInProgress,
+    QuestCompleted,
+    BonusCompleted,
+    HasExpired
+}

@@ -1,0 +1,8 @@
+namespace SaveData
+{
+    public class Cell
+    {
+        public int x { get; set; }
+        public int y { get; set; }
+    }
+}

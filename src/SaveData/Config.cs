@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+
+namespace SaveData
+{
+    public class Config
+    {
+        public int Version { get; set; }
+        public Dictionary<string, string> ConfigDictionary { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace SaveData
+{
+    public class DailyDungeonReward
+    {
+        public string itemName { get; set; }
+        public DateTime timeRandomed { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+public enum SecretEncounterState
+{
+    Locked,
+    InProgress,
+    Completed,
+    CompletedExtra,
+    Unlocked,
+    Expired
+}

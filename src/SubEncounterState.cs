@@ -1,0 +1,8 @@
+public enum SubEncounterState
+{
+    Locked,
+    InProgress,
+    Completed,
+    CompletedExtra,
+    Unlocked
+}
