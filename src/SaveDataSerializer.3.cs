@@ -273,13 +273,13 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			ProtoWriter.WriteFieldHeader(31, WireType.Variant, writer);
 			switch (hasOldDLC)
 			{
-			case OldDLCState.None:
+			case OldDLCState.NotPurchased:
 				ProtoWriter.WriteInt32(0, writer);
 				break;
-			case OldDLCState.HardMode:
+			case OldDLCState.Installed:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case OldDLCState.Premier:
+			case OldDLCState.Enabled:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
 			// A value outside the listed members makes the writer throw, so a cast integer cannot
@@ -293,18 +293,18 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		if (hasOldIosPurchase != 0)
 		{
 			ProtoWriter.WriteFieldHeader(32, WireType.Variant, writer);
-			// The mapping follows the same scheme as field 31. NA maps to wire 0, None to wire 1
-			// and Introductory to wire 2, so a reader must use this mapping and not the enum's own
-			// numbers.
+			// The mapping follows the same scheme as field 31. NotPurchased maps to wire 0, Installed
+			// to wire 1 and Enabled to wire 2, so a reader must use this mapping and not the enum's
+			// own numbers.
 			switch (hasOldIosPurchase)
 			{
-			case IosOldState.NA:
+			case IosOldState.NotPurchased:
 				ProtoWriter.WriteInt32(0, writer);
 				break;
-			case IosOldState.None:
+			case IosOldState.Installed:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case IosOldState.Introductory:
+			case IosOldState.Enabled:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
 			default:

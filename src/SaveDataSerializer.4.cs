@@ -261,19 +261,19 @@ public sealed partial class SaveDataSerializer : TypeModel
                     switch (oldDlcValue)
                     {
                         case 0:
-                            oldDlcState = global::OldDLCState.Unknown;
+                            oldDlcState = global::OldDLCState.NotPurchased;
                             break;
                         case 1:
-                            oldDlcState = global::OldDLCState.HasOldDLC;
+                            oldDlcState = global::OldDLCState.Installed;
                             break;
                         case 2:
-                            oldDlcState = global::OldDLCState.DoesNotHaveOldDLC;
+                            oldDlcState = global::OldDLCState.Enabled;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::OldDLCState), oldDlcValue);
                             // This assignment exists only to satisfy definite assignment, since
                             // the compiler cannot see that the preceding call throws.
-                            oldDlcState = global::OldDLCState.Unknown;
+                            oldDlcState = global::OldDLCState.NotPurchased;
                             break;
                     }
                     value.HasOldDLC = oldDlcState;
@@ -285,17 +285,17 @@ public sealed partial class SaveDataSerializer : TypeModel
                     switch (oldIosValue)
                     {
                         case 0:
-                            oldIosState = global::IosOldState.Unknown;
+                            oldIosState = global::IosOldState.NotPurchased;
                             break;
                         case 1:
-                            oldIosState = global::IosOldState.DoesHavePurchase;
+                            oldIosState = global::IosOldState.Installed;
                             break;
                         case 2:
-                            oldIosState = global::IosOldState.NoPurchase;
+                            oldIosState = global::IosOldState.Enabled;
                             break;
                         default:
                             source.ThrowEnumException(typeof(global::IosOldState), oldIosValue);
-                            oldIosState = global::IosOldState.Unknown;
+                            oldIosState = global::IosOldState.NotPurchased;
                             break;
                     }
                     value.HasOldIosPurchase = oldIosState;

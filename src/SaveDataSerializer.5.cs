@@ -489,25 +489,25 @@ public sealed partial class SaveDataSerializer : TypeModel
             // here. A value outside the table throws instead of writing a raw integer.
             switch (value2)
             {
-                case QuestState.Available:
+                case QuestState.QuestLocked:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case QuestState.NotStarted:
+                case QuestState.QuestUnlocked:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case QuestState.InProgress:
+                case QuestState.QuestInProgress:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
-                case QuestState.RumorTold:
+                case QuestState.BonusInProgress:
                     ProtoWriter.WriteInt32(3, dest);
                     break;
-                case QuestState.QuestOver:
+                case QuestState.QuestCompleted:
                     ProtoWriter.WriteInt32(4, dest);
                     break;
-                case QuestState.RunAway:
+                case QuestState.BonusCompleted:
                     ProtoWriter.WriteInt32(5, dest);
                     break;
-                case QuestState.Maxed:
+                case QuestState.HasExpired:
                     ProtoWriter.WriteInt32(6, dest);
                     break;
                 default:
@@ -585,25 +585,25 @@ public sealed partial class SaveDataSerializer : TypeModel
                     switch (stateValue)
                     {
                         case 0:
-                            questState = QuestState.Available;
+                            questState = QuestState.QuestLocked;
                             break;
                         case 1:
-                            questState = QuestState.NotStarted;
+                            questState = QuestState.QuestUnlocked;
                             break;
                         case 2:
-                            questState = QuestState.InProgress;
+                            questState = QuestState.QuestInProgress;
                             break;
                         case 3:
-                            questState = QuestState.RumorTold;
+                            questState = QuestState.BonusInProgress;
                             break;
                         case 4:
-                            questState = QuestState.QuestOver;
+                            questState = QuestState.QuestCompleted;
                             break;
                         case 5:
-                            questState = QuestState.RunAway;
+                            questState = QuestState.BonusCompleted;
                             break;
                         case 6:
-                            questState = QuestState.Maxed;
+                            questState = QuestState.HasExpired;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(QuestState), stateValue);
@@ -858,22 +858,22 @@ public sealed partial class SaveDataSerializer : TypeModel
             // than writing an unknown number.
             switch (value2)
             {
-                case SecretEncounterState.InProgress:
+                case SecretEncounterState.Locked:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case SecretEncounterState.BeginLestSachaek:
+                case SecretEncounterState.InProgress:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case SecretEncounterState.LestSachaek:
+                case SecretEncounterState.Completed:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
-                case SecretEncounterState.EncounterComplete:
+                case SecretEncounterState.CompletedExtra:
                     ProtoWriter.WriteInt32(3, dest);
                     break;
-                case SecretEncounterState.Taunted:
+                case SecretEncounterState.Unlocked:
                     ProtoWriter.WriteInt32(4, dest);
                     break;
-                case SecretEncounterState.Maxed:
+                case SecretEncounterState.Expired:
                     ProtoWriter.WriteInt32(5, dest);
                     break;
                 default:
@@ -896,19 +896,19 @@ public sealed partial class SaveDataSerializer : TypeModel
             // SecretEncounterState. The reader must decode it with the same numbers.
             switch (value4)
             {
-                case SubEncounterState.InProgress:
+                case SubEncounterState.Locked:
                     ProtoWriter.WriteInt32(0, dest);
                     break;
-                case SubEncounterState.Wait:
+                case SubEncounterState.InProgress:
                     ProtoWriter.WriteInt32(1, dest);
                     break;
-                case SubEncounterState.ShowedMeSomething:
+                case SubEncounterState.Completed:
                     ProtoWriter.WriteInt32(2, dest);
                     break;
-                case SubEncounterState.TookAClaimRumor:
+                case SubEncounterState.CompletedExtra:
                     ProtoWriter.WriteInt32(3, dest);
                     break;
-                case SubEncounterState.Complete:
+                case SubEncounterState.Unlocked:
                     ProtoWriter.WriteInt32(4, dest);
                     break;
                 default:

@@ -59,32 +59,32 @@ public sealed partial class SaveDataSerializer : ProtoBuf.Meta.TypeModel
 									}
 									else
 									{
-										tmp5 = SecretEncounterState.KilledDragon;
+										tmp5 = SecretEncounterState.Expired;
 									}
 								}
 								else
 								{
-									tmp5 = SecretEncounterState.KilledRat2;
+									tmp5 = SecretEncounterState.Unlocked;
 								}
 							}
 							else
 							{
-								tmp5 = SecretEncounterState.KilledRat;
+								tmp5 = SecretEncounterState.CompletedExtra;
 							}
 						}
 						else
 						{
-							tmp5 = SecretEncounterState.KilledMarmot;
+							tmp5 = SecretEncounterState.Completed;
 						}
 					}
 					else
 					{
-						tmp5 = SecretEncounterState.KilledGoat;
+						tmp5 = SecretEncounterState.InProgress;
 					}
 				}
 				else
 				{
-					tmp5 = SecretEncounterState.NotStarted;
+					tmp5 = SecretEncounterState.Locked;
 				}
 				SecretEncounterState secretEncounterState = tmp5;
 				obj.State = secretEncounterState;
@@ -127,27 +127,27 @@ public sealed partial class SaveDataSerializer : ProtoBuf.Meta.TypeModel
 								}
 								else
 								{
-									tmp8 = SubEncounterState.Battle;
+									tmp8 = SubEncounterState.Unlocked;
 								}
 							}
 							else
 							{
-								tmp8 = SubEncounterState.Win;
+								tmp8 = SubEncounterState.CompletedExtra;
 							}
 						}
 						else
 						{
-							tmp8 = SubEncounterState.Lose;
+							tmp8 = SubEncounterState.Completed;
 						}
 					}
 					else
 					{
-						tmp8 = SubEncounterState.WaitForDmgResponse;
+						tmp8 = SubEncounterState.InProgress;
 					}
 				}
 				else
 				{
-					tmp8 = SubEncounterState.BeginChat;
+					tmp8 = SubEncounterState.Locked;
 				}
 				SubEncounterState subEncounterState = tmp8;
 				obj.SubEncounterState = subEncounterState;
