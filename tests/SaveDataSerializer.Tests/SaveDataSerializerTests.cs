@@ -346,33 +346,22 @@ public class SaveDataSerializerTests
         Assert.Equal(1, loaded.CluesFound["Footprints"]);
     }
 
+    private static void AssertEveryMemberSurvives<TState, TRecord>(Func<TState, TRecord> inRecord, Func<TRecord, TState> fromRecord)
+    {
+        foreach (TState state in Enum.GetValues(typeof(TState)))
+        {
+            Assert.Equal(state, RoundTrip(state));
+            Assert.Equal(state, fromRecord(RoundTrip(inRecord(state))));
+        }
+    }
+
     [Fact]
     public void EveryStateEnumMemberSurvivesOnItsOwnAndInsideItsRecord()
     {
-        foreach (QuestState state in Enum.GetValues(typeof(QuestState)))
-        {
-            Assert.Equal(state, RoundTrip(state));
-            Assert.Equal(state, RoundTrip(new Quest { State = state }).State);
-        }
-        foreach (SecretEncounterState state in Enum.GetValues(typeof(SecretEncounterState)))
-        {
-            Assert.Equal(state, RoundTrip(state));
-            Assert.Equal(state, RoundTrip(new SecretEncounter { State = state }).State);
-        }
-        foreach (SubEncounterState state in Enum.GetValues(typeof(SubEncounterState)))
-        {
-            Assert.Equal(state, RoundTrip(state));
-            Assert.Equal(state, RoundTrip(new SecretEncounter { SubEncounterState = state }).SubEncounterState);
-        }
-        foreach (OldDLCState state in Enum.GetValues(typeof(OldDLCState)))
-        {
-            Assert.Equal(state, RoundTrip(state));
-            Assert.Equal(state, RoundTrip(new General { HasOldDLC = state }).HasOldDLC);
-        }
-        foreach (IosOldState state in Enum.GetValues(typeof(IosOldState)))
-        {
-            Assert.Equal(state, RoundTrip(state));
-            Assert.Equal(state, RoundTrip(new General { HasOldIosPurchase = state }).HasOldIosPurchase);
-        }
+        AssertEveryMemberSurvives((QuestState state) => new Quest { State = state }, quest => quest.State);
+        AssertEveryMemberSurvives((SecretEncounterState state) => new SecretEncounter { State = state }, encounter => encounter.State);
+        AssertEveryMemberSurvives((SubEncounterState state) => new SecretEncounter { SubEncounterState = state }, encounter => encounter.SubEncounterState);
+        AssertEveryMemberSurvives((OldDLCState state) => new General { HasOldDLC = state }, general => general.HasOldDLC);
+        AssertEveryMemberSurvives((IosOldState state) => new General { HasOldIosPurchase = state }, general => general.HasOldIosPurchase);
     }
 }
