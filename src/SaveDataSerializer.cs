@@ -9,7 +9,8 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 {
 	/// <summary>
 	/// Lookup from type to the key that picks its serializer. Campaign, General and SaveFile all
-	/// map to 2, so a lookup by type alone cannot tell those three apart. The capacity of 38 equals
+	/// map to 2, whose SaveFile writer and reader pick the subtype by its field (1 General, 2
+	/// Campaign) and also carry the base fields. The capacity of 38 equals
 	/// the entry count, so filling the table never resizes it.
 	/// </summary>
 	private static readonly Dictionary<Type, int> knownTypes = new Dictionary<Type, int>(38)
