@@ -13,9 +13,9 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 	{
 		// Only the exact General type is accepted. A derived instance throws here instead of being
 		// written with its extra members silently dropped.
-		if (((object)general).GetType() != typeof(SaveData.General))
+		if (general.GetType() != typeof(SaveData.General))
 		{
-			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SaveData.General), ((object)general).GetType());
+			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SaveData.General), general.GetType());
 		}
 		// The three DateTime fields (1, 9 and 10) are always written, even when they hold a
 		// default value. They are length-delimited because BclHelpers encodes a DateTime as a
@@ -39,7 +39,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 					ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
 					// The KeyValuePair is a struct, so no object is passed to StartSubItem for
 					// reference tracking. The same applies to field 14.
-					SubItemToken saveGameNameToken = ProtoWriter.StartSubItem((object)null, writer);
+					SubItemToken saveGameNameToken = ProtoWriter.StartSubItem(null, writer);
 					Write(current, writer);
 					ProtoWriter.EndSubItem(saveGameNameToken, writer);
 				}
@@ -106,7 +106,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 					// Passing the instance lets protobuf-net track it while its nested message is
 					// open. The class-typed sub-items (fields 8, 15, 16, 17, 24 and 33) do this as
 					// well.
-					SubItemToken challengeToken = ProtoWriter.StartSubItem((object)current4, writer);
+					SubItemToken challengeToken = ProtoWriter.StartSubItem(current4, writer);
 					Write(current4, writer);
 					ProtoWriter.EndSubItem(challengeToken, writer);
 				}
@@ -147,7 +147,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 				{
 					KeyValuePair<string, string> current5 = enumerator5.Current;
 					ProtoWriter.WriteFieldHeader(14, WireType.String, writer);
-					SubItemToken storageToken = ProtoWriter.StartSubItem((object)null, writer);
+					SubItemToken storageToken = ProtoWriter.StartSubItem(null, writer);
 					Write(current5, writer);
 					ProtoWriter.EndSubItem(storageToken, writer);
 				}
@@ -157,7 +157,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		{
 			SaveData.Achievements achievements = general.Achievements;
 			ProtoWriter.WriteFieldHeader(15, WireType.String, writer);
-			SubItemToken achievementsToken = ProtoWriter.StartSubItem((object)achievements, writer);
+			SubItemToken achievementsToken = ProtoWriter.StartSubItem(achievements, writer);
 			Write(achievements, writer);
 			ProtoWriter.EndSubItem(achievementsToken, writer);
 		}
@@ -165,7 +165,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		{
 			SaveData.Goodies goodies = general.Goodies;
 			ProtoWriter.WriteFieldHeader(16, WireType.String, writer);
-			SubItemToken goodiesToken = ProtoWriter.StartSubItem((object)goodies, writer);
+			SubItemToken goodiesToken = ProtoWriter.StartSubItem(goodies, writer);
 			Write(goodies, writer);
 			ProtoWriter.EndSubItem(goodiesToken, writer);
 		}
@@ -173,7 +173,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		{
 			SaveData.ParadoxAccount paradoxAccount = general.ParadoxAccount;
 			ProtoWriter.WriteFieldHeader(17, WireType.String, writer);
-			SubItemToken accountToken = ProtoWriter.StartSubItem((object)paradoxAccount, writer);
+			SubItemToken accountToken = ProtoWriter.StartSubItem(paradoxAccount, writer);
 			Write(paradoxAccount, writer);
 			ProtoWriter.EndSubItem(accountToken, writer);
 		}
@@ -222,7 +222,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 				{
 					SaveData.General.InputKey current6 = enumerator6.Current;
 					ProtoWriter.WriteFieldHeader(24, WireType.String, writer);
-					SubItemToken hotkeyToken = ProtoWriter.StartSubItem((object)current6, writer);
+					SubItemToken hotkeyToken = ProtoWriter.StartSubItem(current6, writer);
 					Write(current6, writer);
 					ProtoWriter.EndSubItem(hotkeyToken, writer);
 				}
@@ -285,7 +285,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			// A value outside the listed members makes the writer throw, so a cast integer cannot
 			// be stored as an unknown state.
 			default:
-				ProtoWriter.ThrowEnumException(writer, (object)hasOldDLC);
+				ProtoWriter.ThrowEnumException(writer, hasOldDLC);
 				break;
 			}
 		}
@@ -308,7 +308,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 				ProtoWriter.WriteInt32(2, writer);
 				break;
 			default:
-				ProtoWriter.ThrowEnumException(writer, (object)hasOldIosPurchase);
+				ProtoWriter.ThrowEnumException(writer, hasOldIosPurchase);
 				break;
 			}
 		}
@@ -321,7 +321,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 				{
 					SaveData.Item current7 = enumerator7.Current;
 					ProtoWriter.WriteFieldHeader(33, WireType.String, writer);
-					SubItemToken rewardedItemToken = ProtoWriter.StartSubItem((object)current7, writer);
+					SubItemToken rewardedItemToken = ProtoWriter.StartSubItem(current7, writer);
 					Write(current7, writer);
 					ProtoWriter.EndSubItem(rewardedItemToken, writer);
 				}

@@ -98,7 +98,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			}
 			finally
 			{
-				((global::System.IDisposable)enumerator11).Dispose();
+				enumerator11.Dispose();
 			}
 		}
 		global::System.Collections.Generic.List<global::SaveData.Item> list14 = value.Stash;
@@ -120,7 +120,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			}
 			finally
 			{
-				((global::System.IDisposable)enumerator11).Dispose();
+				enumerator11.Dispose();
 			}
 		}
 		global::System.Collections.Generic.List<global::SaveData.Character> list16 = value.TableCharacters;
@@ -143,7 +143,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			}
 			finally
 			{
-				((global::System.IDisposable)enumerator17).Dispose();
+				enumerator17.Dispose();
 			}
 		}
 		bool flag22 = value.IntroShown;
@@ -195,7 +195,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			}
 			finally
 			{
-				((global::System.IDisposable)enumerator28).Dispose();
+				enumerator28.Dispose();
 			}
 		}
 		// The property names are spelled as they stand. Only field numbers 11 and 12 go into the
@@ -245,7 +245,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			}
 			finally
 			{
-				((global::System.IDisposable)enumerator37).Dispose();
+				enumerator37.Dispose();
 			}
 		}
 		bool flag40 = value.InitialQuestCompleted;
@@ -273,14 +273,14 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 					// A KeyValuePair is a struct, so no object is passed for reference tracking.
 					// The pair is still framed as a length-prefixed sub-message holding its key
 					// and value.
-					SubItemToken val45 = ProtoWriter.StartSubItem((object)null, writer);
+					SubItemToken val45 = ProtoWriter.StartSubItem(null, writer);
 					Write(val44, writer);
 					ProtoWriter.EndSubItem(val45, writer);
 				}
 			}
 			finally
 			{
-				((global::System.IDisposable)enumerator43).Dispose();
+				enumerator43.Dispose();
 			}
 		}
 		global::System.Collections.Generic.Dictionary<global::System.String, int> dictionary46 = value.CluesFound;
@@ -294,14 +294,14 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 				{
 					global::System.Collections.Generic.KeyValuePair<global::System.String, int> val48 = enumerator47.Current;
 					ProtoWriter.WriteFieldHeader(18, WireType.String, writer);
-					SubItemToken val49 = ProtoWriter.StartSubItem((object)null, writer);
+					SubItemToken val49 = ProtoWriter.StartSubItem(null, writer);
 					Write(val48, writer);
 					ProtoWriter.EndSubItem(val49, writer);
 				}
 			}
 			finally
 			{
-				((global::System.IDisposable)enumerator47).Dispose();
+				enumerator47.Dispose();
 			}
 		}
 		global::System.Collections.Generic.List<global::System.String> list50 = value.SecretsFound;
@@ -319,7 +319,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			}
 			finally
 			{
-				((global::System.IDisposable)enumerator51).Dispose();
+				enumerator51.Dispose();
 			}
 		}
 		global::System.Collections.Generic.List<global::System.String> list53 = value.UnlockedRecipes;
@@ -337,7 +337,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			}
 			finally
 			{
-				((global::System.IDisposable)enumerator54).Dispose();
+				enumerator54.Dispose();
 			}
 		}
 		global::System.Collections.Generic.List<global::System.String> list56 = value.SecretEncountersCompleted;
@@ -355,7 +355,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			}
 			finally
 			{
-				((global::System.IDisposable)enumerator57).Dispose();
+				enumerator57.Dispose();
 			}
 		}
 		global::System.Collections.Generic.List<global::System.String> list59 = value.MagazineContentProvisioned;
@@ -373,7 +373,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			}
 			finally
 			{
-				((global::System.IDisposable)enumerator60).Dispose();
+				enumerator60.Dispose();
 			}
 		}
 		bool flag62 = value.NewGamePlusAvailable;
@@ -400,7 +400,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			}
 			finally
 			{
-				((global::System.IDisposable)enumerator65).Dispose();
+				enumerator65.Dispose();
 			}
 		}
 		// NewGamePlus is an int at field 25, separate from the NewGamePlusAvailable flag at field
@@ -474,7 +474,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			}
 			finally
 			{
-				((global::System.IDisposable)enumerator79).Dispose();
+				enumerator79.Dispose();
 			}
 		}
 	}
