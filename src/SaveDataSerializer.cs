@@ -62,28 +62,28 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 			global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::SaveData.Campaign), value.GetType());
 		// Zero is skipped to save space, so a missing field 1 must be read back as 0. The same
 		// rule applies to fields 12, 25 and 27.
-		int num4 = value.SlotNumber;
-		if (num4 != 0)
+		int slotNumber = value.SlotNumber;
+		if (slotNumber != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(num4, writer);
+			ProtoWriter.WriteInt32(slotNumber, writer);
 		}
-		global::System.DateTime dateTime7 = value.LastSaved;
+		global::System.DateTime lastSaved = value.LastSaved;
 		// LastSaved is the only scalar written unconditionally, even at its default value, so
 		// field 2 is present in every Campaign.
 		ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
-		global::ProtoBuf.BclHelpers.WriteDateTime(dateTime7, writer);
-		global::System.Collections.Generic.List<global::SaveData.Item> list10 = value.Inventory;
+		global::ProtoBuf.BclHelpers.WriteDateTime(lastSaved, writer);
+		global::System.Collections.Generic.List<global::SaveData.Item> inventory = value.Inventory;
 		// A null list and an empty list both produce no bytes, so after a round trip the two
 		// cannot be told apart. This holds for every list and dictionary below.
-		if (list10 != null)
+		if (inventory != null)
 		{
-			global::System.Collections.Generic.List<global::SaveData.Item>.Enumerator enumerator11 = list10.GetEnumerator();
+			global::System.Collections.Generic.List<global::SaveData.Item>.Enumerator enumerator = inventory.GetEnumerator();
 			try
 			{
-				while (enumerator11.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					global::SaveData.Item val12 = enumerator11.Current;
+					global::SaveData.Item current = enumerator.Current;
 					// Each element gets its own field-3 header instead of one packed block. The
 					// reader appends the elements in the order they were written.
 					ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
@@ -91,390 +91,387 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 					// must be matched by an End with its own token before the next sibling field
 					// is written. Otherwise the lengths of this and every enclosing message become
 					// invalid.
-					SubItemToken val13 = ProtoWriter.StartSubItem(val12, writer);
-					Write(val12, writer);
-					ProtoWriter.EndSubItem(val13, writer);
+					SubItemToken token = ProtoWriter.StartSubItem(current, writer);
+					Write(current, writer);
+					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
 			finally
 			{
-				enumerator11.Dispose();
+				enumerator.Dispose();
 			}
 		}
-		global::System.Collections.Generic.List<global::SaveData.Item> list14 = value.Stash;
-		if (list14 != null)
+		global::System.Collections.Generic.List<global::SaveData.Item> stash = value.Stash;
+		if (stash != null)
 		{
-			global::System.Collections.Generic.List<global::SaveData.Item>.Enumerator enumerator11 = list14.GetEnumerator();
+			global::System.Collections.Generic.List<global::SaveData.Item>.Enumerator enumerator = stash.GetEnumerator();
 			try
 			{
-				while (enumerator11.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					global::SaveData.Item val14 = enumerator11.Current;
+					global::SaveData.Item current = enumerator.Current;
 					// Stash shares the Item layout with Inventory but uses field 4, so the reader
 					// keeps the two collections apart by field number only.
 					ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
-					SubItemToken val15 = ProtoWriter.StartSubItem(val14, writer);
-					Write(val14, writer);
-					ProtoWriter.EndSubItem(val15, writer);
+					SubItemToken token = ProtoWriter.StartSubItem(current, writer);
+					Write(current, writer);
+					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
 			finally
 			{
-				enumerator11.Dispose();
+				enumerator.Dispose();
 			}
 		}
-		global::System.Collections.Generic.List<global::SaveData.Character> list16 = value.TableCharacters;
-		if (list16 != null)
+		global::System.Collections.Generic.List<global::SaveData.Character> tableCharacters = value.TableCharacters;
+		if (tableCharacters != null)
 		{
-			global::System.Collections.Generic.List<global::SaveData.Character>.Enumerator enumerator17 = list16.GetEnumerator();
+			global::System.Collections.Generic.List<global::SaveData.Character>.Enumerator enumerator = tableCharacters.GetEnumerator();
 			try
 			{
-				while (enumerator17.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					global::SaveData.Character val18 = enumerator17.Current;
+					global::SaveData.Character current = enumerator.Current;
 					// Table characters use field 5 and tavern characters field 15, both with the
 					// Character layout. Swapping the numbers would move heroes between the party
 					// and the tavern on load.
 					ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
-					SubItemToken val19 = ProtoWriter.StartSubItem(val18, writer);
-					Write(val18, writer);
-					ProtoWriter.EndSubItem(val19, writer);
+					SubItemToken token = ProtoWriter.StartSubItem(current, writer);
+					Write(current, writer);
+					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
 			finally
 			{
-				enumerator17.Dispose();
+				enumerator.Dispose();
 			}
 		}
-		bool flag22 = value.IntroShown;
+		bool introShown = value.IntroShown;
 		// False booleans are omitted, so a missing field reads back as false. The same rule
 		// applies to fields 7, 16, 23, 26 and 29.
-		if (flag22)
+		if (introShown)
 		{
 			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(flag22, writer);
+			ProtoWriter.WriteBoolean(introShown, writer);
 		}
-		bool flag23 = value.TutorialShown;
-		if (flag23)
+		bool tutorialShown = value.TutorialShown;
+		if (tutorialShown)
 		{
 			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(flag23, writer);
+			ProtoWriter.WriteBoolean(tutorialShown, writer);
 		}
-		string text24 = value.Place;
+		string place = value.Place;
 		// A null string is skipped, but an empty string is written with a zero length, so the two
 		// stay distinct after a round trip.
-		if (text24 != null)
+		if (place != null)
 		{
 			ProtoWriter.WriteFieldHeader(8, WireType.String, writer);
-			ProtoWriter.WriteString(text24, writer);
+			ProtoWriter.WriteString(place, writer);
 		}
-		Quest quest25 = value.CurrentQuest;
+		Quest currentQuest = value.CurrentQuest;
 		// A null nested object writes nothing, and the reader leaves the member unset. The same
 		// rule applies to fields 13, 14, 28 and 32.
-		if (quest25 != null)
+		if (currentQuest != null)
 		{
 			ProtoWriter.WriteFieldHeader(9, WireType.String, writer);
-			SubItemToken val26 = ProtoWriter.StartSubItem(quest25, writer);
-			Write(quest25, writer);
-			ProtoWriter.EndSubItem(val26, writer);
+			SubItemToken currentQuestToken = ProtoWriter.StartSubItem(currentQuest, writer);
+			Write(currentQuest, writer);
+			ProtoWriter.EndSubItem(currentQuestToken, writer);
 		}
-		global::System.Collections.Generic.List<global::System.String> list27 = value.CompletedQuests;
-		if (list27 != null)
+		global::System.Collections.Generic.List<global::System.String> completedQuests = value.CompletedQuests;
+		if (completedQuests != null)
 		{
-			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator28 = list27.GetEnumerator();
+			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator = completedQuests.GetEnumerator();
 			try
 			{
-				while (enumerator28.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					global::System.String val29 = enumerator28.Current;
+					global::System.String current = enumerator.Current;
 					// Strings in a list repeat the field-10 header once per entry, and entry order
 					// is preserved.
 					ProtoWriter.WriteFieldHeader(10, WireType.String, writer);
-					ProtoWriter.WriteString(val29, writer);
+					ProtoWriter.WriteString(current, writer);
 				}
 			}
 			finally
 			{
-				enumerator28.Dispose();
+				enumerator.Dispose();
 			}
 		}
 		// The property names are spelled as they stand. Only field numbers 11 and 12 go into the
 		// data, so renaming the properties does not affect saved files.
-		string text30 = value.CampaingName;
-		if (text30 != null)
+		string campaignName = value.CampaingName;
+		if (campaignName != null)
 		{
 			ProtoWriter.WriteFieldHeader(11, WireType.String, writer);
-			ProtoWriter.WriteString(text30, writer);
+			ProtoWriter.WriteString(campaignName, writer);
 		}
-		int num31 = value.CampaingDuration;
-		if (num31 != 0)
+		int campaignDuration = value.CampaingDuration;
+		if (campaignDuration != 0)
 		{
 			ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(num31, writer);
+			ProtoWriter.WriteInt32(campaignDuration, writer);
 		}
-		Dungeon dungeon32 = value.CurrentDungeon;
-		if (dungeon32 != null)
+		Dungeon currentDungeon = value.CurrentDungeon;
+		if (currentDungeon != null)
 		{
 			ProtoWriter.WriteFieldHeader(13, WireType.String, writer);
-			SubItemToken val33 = ProtoWriter.StartSubItem(dungeon32, writer);
-			Write(dungeon32, writer);
-			ProtoWriter.EndSubItem(val33, writer);
+			SubItemToken currentDungeonToken = ProtoWriter.StartSubItem(currentDungeon, writer);
+			Write(currentDungeon, writer);
+			ProtoWriter.EndSubItem(currentDungeonToken, writer);
 		}
-		SecretEncounter secretEncounter34 = value.CurrentSecretEncounter;
-		if (secretEncounter34 != null)
+		SecretEncounter currentSecretEncounter = value.CurrentSecretEncounter;
+		if (currentSecretEncounter != null)
 		{
 			ProtoWriter.WriteFieldHeader(14, WireType.String, writer);
-			SubItemToken val35 = ProtoWriter.StartSubItem(secretEncounter34, writer);
-			Write(secretEncounter34, writer);
-			ProtoWriter.EndSubItem(val35, writer);
+			SubItemToken currentSecretEncounterToken = ProtoWriter.StartSubItem(currentSecretEncounter, writer);
+			Write(currentSecretEncounter, writer);
+			ProtoWriter.EndSubItem(currentSecretEncounterToken, writer);
 		}
-		global::System.Collections.Generic.List<global::SaveData.Character> list36 = value.TavernCharacters;
-		if (list36 != null)
+		global::System.Collections.Generic.List<global::SaveData.Character> tavernCharacters = value.TavernCharacters;
+		if (tavernCharacters != null)
 		{
-			global::System.Collections.Generic.List<global::SaveData.Character>.Enumerator enumerator37 = list36.GetEnumerator();
+			global::System.Collections.Generic.List<global::SaveData.Character>.Enumerator enumerator = tavernCharacters.GetEnumerator();
 			try
 			{
-				while (enumerator37.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					global::SaveData.Character val38 = enumerator37.Current;
+					global::SaveData.Character current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(15, WireType.String, writer);
-					SubItemToken val39 = ProtoWriter.StartSubItem(val38, writer);
-					Write(val38, writer);
-					ProtoWriter.EndSubItem(val39, writer);
+					SubItemToken token = ProtoWriter.StartSubItem(current, writer);
+					Write(current, writer);
+					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
 			finally
 			{
-				enumerator37.Dispose();
+				enumerator.Dispose();
 			}
 		}
-		bool flag40 = value.InitialQuestCompleted;
-		if (flag40)
+		bool initialQuestCompleted = value.InitialQuestCompleted;
+		if (initialQuestCompleted)
 		{
 			ProtoWriter.WriteFieldHeader(16, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(flag40, writer);
+			ProtoWriter.WriteBoolean(initialQuestCompleted, writer);
 		}
 		// Dictionary entries go out in the dictionary's enumeration order, which is not guaranteed
 		// to match insertion order. Readers must not depend on entry order. Keys are unique in the
 		// source, so each key appears at most once per field.
-		global::System.Collections.Generic.Dictionary<global::System.String, int> dictionary41 = value.PlacesVisited;
-		if (dictionary41 != null)
+		global::System.Collections.Generic.Dictionary<global::System.String, int> placesVisited = value.PlacesVisited;
+		if (placesVisited != null)
 		{
-			global::System.Collections.Generic.Dictionary<global::System.String, int> obj42 = dictionary41;
-			global::System.Collections.Generic.Dictionary<global::System.String, int>.Enumerator enumerator43 = obj42.GetEnumerator();
+			global::System.Collections.Generic.Dictionary<global::System.String, int>.Enumerator enumerator = placesVisited.GetEnumerator();
 			try
 			{
-				while (enumerator43.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					global::System.Collections.Generic.KeyValuePair<global::System.String, int> val44 = enumerator43.Current;
+					global::System.Collections.Generic.KeyValuePair<global::System.String, int> current = enumerator.Current;
 					// Places visited and clues found share the string-to-int pair layout. Only the
 					// field numbers 17 and 18 separate them on read.
 					ProtoWriter.WriteFieldHeader(17, WireType.String, writer);
 					// A KeyValuePair is a struct, so no object is passed for reference tracking.
 					// The pair is still framed as a length-prefixed sub-message holding its key
 					// and value.
-					SubItemToken val45 = ProtoWriter.StartSubItem(null, writer);
-					Write(val44, writer);
-					ProtoWriter.EndSubItem(val45, writer);
+					SubItemToken token = ProtoWriter.StartSubItem(null, writer);
+					Write(current, writer);
+					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
 			finally
 			{
-				enumerator43.Dispose();
+				enumerator.Dispose();
 			}
 		}
-		global::System.Collections.Generic.Dictionary<global::System.String, int> dictionary46 = value.CluesFound;
-		if (dictionary46 != null)
+		global::System.Collections.Generic.Dictionary<global::System.String, int> cluesFound = value.CluesFound;
+		if (cluesFound != null)
 		{
-			global::System.Collections.Generic.Dictionary<global::System.String, int> obj42 = dictionary46;
-			global::System.Collections.Generic.Dictionary<global::System.String, int>.Enumerator enumerator47 = obj42.GetEnumerator();
+			global::System.Collections.Generic.Dictionary<global::System.String, int>.Enumerator enumerator = cluesFound.GetEnumerator();
 			try
 			{
-				while (enumerator47.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					global::System.Collections.Generic.KeyValuePair<global::System.String, int> val48 = enumerator47.Current;
+					global::System.Collections.Generic.KeyValuePair<global::System.String, int> current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(18, WireType.String, writer);
-					SubItemToken val49 = ProtoWriter.StartSubItem(null, writer);
-					Write(val48, writer);
-					ProtoWriter.EndSubItem(val49, writer);
+					SubItemToken token = ProtoWriter.StartSubItem(null, writer);
+					Write(current, writer);
+					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
 			finally
 			{
-				enumerator47.Dispose();
+				enumerator.Dispose();
 			}
 		}
-		global::System.Collections.Generic.List<global::System.String> list50 = value.SecretsFound;
-		if (list50 != null)
+		global::System.Collections.Generic.List<global::System.String> secretsFound = value.SecretsFound;
+		if (secretsFound != null)
 		{
-			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator51 = list50.GetEnumerator();
+			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator = secretsFound.GetEnumerator();
 			try
 			{
-				while (enumerator51.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					global::System.String val52 = enumerator51.Current;
+					global::System.String current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(19, WireType.String, writer);
-					ProtoWriter.WriteString(val52, writer);
+					ProtoWriter.WriteString(current, writer);
 				}
 			}
 			finally
 			{
-				enumerator51.Dispose();
+				enumerator.Dispose();
 			}
 		}
-		global::System.Collections.Generic.List<global::System.String> list53 = value.UnlockedRecipes;
-		if (list53 != null)
+		global::System.Collections.Generic.List<global::System.String> unlockedRecipes = value.UnlockedRecipes;
+		if (unlockedRecipes != null)
 		{
-			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator54 = list53.GetEnumerator();
+			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator = unlockedRecipes.GetEnumerator();
 			try
 			{
-				while (enumerator54.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					global::System.String val55 = enumerator54.Current;
+					global::System.String current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(20, WireType.String, writer);
-					ProtoWriter.WriteString(val55, writer);
+					ProtoWriter.WriteString(current, writer);
 				}
 			}
 			finally
 			{
-				enumerator54.Dispose();
+				enumerator.Dispose();
 			}
 		}
-		global::System.Collections.Generic.List<global::System.String> list56 = value.SecretEncountersCompleted;
-		if (list56 != null)
+		global::System.Collections.Generic.List<global::System.String> secretEncountersCompleted = value.SecretEncountersCompleted;
+		if (secretEncountersCompleted != null)
 		{
-			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator57 = list56.GetEnumerator();
+			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator = secretEncountersCompleted.GetEnumerator();
 			try
 			{
-				while (enumerator57.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					global::System.String val58 = enumerator57.Current;
+					global::System.String current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(21, WireType.String, writer);
-					ProtoWriter.WriteString(val58, writer);
+					ProtoWriter.WriteString(current, writer);
 				}
 			}
 			finally
 			{
-				enumerator57.Dispose();
+				enumerator.Dispose();
 			}
 		}
-		global::System.Collections.Generic.List<global::System.String> list59 = value.MagazineContentProvisioned;
-		if (list59 != null)
+		global::System.Collections.Generic.List<global::System.String> magazineContentProvisioned = value.MagazineContentProvisioned;
+		if (magazineContentProvisioned != null)
 		{
-			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator60 = list59.GetEnumerator();
+			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator = magazineContentProvisioned.GetEnumerator();
 			try
 			{
-				while (enumerator60.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					global::System.String val61 = enumerator60.Current;
+					global::System.String current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(22, WireType.String, writer);
-					ProtoWriter.WriteString(val61, writer);
+					ProtoWriter.WriteString(current, writer);
 				}
 			}
 			finally
 			{
-				enumerator60.Dispose();
+				enumerator.Dispose();
 			}
 		}
-		bool flag62 = value.NewGamePlusAvailable;
-		if (flag62)
+		bool newGamePlusAvailable = value.NewGamePlusAvailable;
+		if (newGamePlusAvailable)
 		{
 			ProtoWriter.WriteFieldHeader(23, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(flag62, writer);
+			ProtoWriter.WriteBoolean(newGamePlusAvailable, writer);
 		}
-		global::System.Collections.Generic.List<global::SaveData.MonsterEntry> list63 = value.MonsterManualEntries;
-		if (list63 != null)
+		global::System.Collections.Generic.List<global::SaveData.MonsterEntry> monsterManualEntries = value.MonsterManualEntries;
+		if (monsterManualEntries != null)
 		{
-			global::System.Collections.Generic.List<global::SaveData.MonsterEntry> obj64 = list63;
-			List<MonsterEntry>.Enumerator enumerator65 = obj64.GetEnumerator();
+			List<MonsterEntry>.Enumerator enumerator = monsterManualEntries.GetEnumerator();
 			try
 			{
-				while (enumerator65.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					global::SaveData.MonsterEntry val66 = enumerator65.Current;
+					global::SaveData.MonsterEntry current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(24, WireType.String, writer);
-					SubItemToken val67 = ProtoWriter.StartSubItem(val66, writer);
-					Write(val66, writer);
-					ProtoWriter.EndSubItem(val67, writer);
+					SubItemToken token = ProtoWriter.StartSubItem(current, writer);
+					Write(current, writer);
+					ProtoWriter.EndSubItem(token, writer);
 				}
 			}
 			finally
 			{
-				enumerator65.Dispose();
+				enumerator.Dispose();
 			}
 		}
 		// NewGamePlus is an int at field 25, separate from the NewGamePlusAvailable flag at field
 		// 23. Both must be kept to restore a save.
-		int num68 = value.NewGamePlus;
-		if (num68 != 0)
+		int newGamePlus = value.NewGamePlus;
+		if (newGamePlus != 0)
 		{
 			ProtoWriter.WriteFieldHeader(25, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(num68, writer);
+			ProtoWriter.WriteInt32(newGamePlus, writer);
 		}
-		bool flag69 = value.IsMasterEnabled;
-		if (flag69)
+		bool isMasterEnabled = value.IsMasterEnabled;
+		if (isMasterEnabled)
 		{
 			ProtoWriter.WriteFieldHeader(26, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(flag69, writer);
+			ProtoWriter.WriteBoolean(isMasterEnabled, writer);
 		}
-		int num70 = value.NumPartyChanges;
-		if (num70 != 0)
+		int numPartyChanges = value.NumPartyChanges;
+		if (numPartyChanges != 0)
 		{
 			ProtoWriter.WriteFieldHeader(27, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(num70, writer);
+			ProtoWriter.WriteInt32(numPartyChanges, writer);
 		}
-		SaveData.Achievements achievements71 = value.Achievements;
-		if (achievements71 != null)
+		SaveData.Achievements achievements = value.Achievements;
+		if (achievements != null)
 		{
 			ProtoWriter.WriteFieldHeader(28, WireType.String, writer);
-			SubItemToken val72 = ProtoWriter.StartSubItem(achievements71, writer);
-			Write(achievements71, writer);
-			ProtoWriter.EndSubItem(val72, writer);
+			SubItemToken achievementsToken = ProtoWriter.StartSubItem(achievements, writer);
+			Write(achievements, writer);
+			ProtoWriter.EndSubItem(achievementsToken, writer);
 		}
-		bool flag73 = value.PinkTroglodytes;
-		if (flag73)
+		bool pinkTroglodytes = value.PinkTroglodytes;
+		if (pinkTroglodytes)
 		{
 			ProtoWriter.WriteFieldHeader(29, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(flag73, writer);
+			ProtoWriter.WriteBoolean(pinkTroglodytes, writer);
 		}
-		string text74 = value.playthrough_id;
-		if (text74 != null)
+		string playthroughId = value.playthrough_id;
+		if (playthroughId != null)
 		{
 			ProtoWriter.WriteFieldHeader(30, WireType.String, writer);
-			ProtoWriter.WriteString(text74, writer);
+			ProtoWriter.WriteString(playthroughId, writer);
 		}
-		string text75 = value.LastFunnelStage;
-		if (text75 != null)
+		string lastFunnelStage = value.LastFunnelStage;
+		if (lastFunnelStage != null)
 		{
 			ProtoWriter.WriteFieldHeader(31, WireType.String, writer);
-			ProtoWriter.WriteString(text75, writer);
+			ProtoWriter.WriteString(lastFunnelStage, writer);
 		}
-		DailyDungeonReward dailyDungeonReward76 = value.DungeonReward;
-		if (dailyDungeonReward76 != null)
+		DailyDungeonReward dungeonReward = value.DungeonReward;
+		if (dungeonReward != null)
 		{
 			ProtoWriter.WriteFieldHeader(32, WireType.String, writer);
-			SubItemToken val77 = ProtoWriter.StartSubItem(dailyDungeonReward76, writer);
-			Write(dailyDungeonReward76, writer);
-			ProtoWriter.EndSubItem(val77, writer);
+			SubItemToken dungeonRewardToken = ProtoWriter.StartSubItem(dungeonReward, writer);
+			Write(dungeonReward, writer);
+			ProtoWriter.EndSubItem(dungeonRewardToken, writer);
 		}
 		// Field 33 is the highest number written here. Fields go out in ascending number order,
 		// and any new member needs an unused number so that older saves still load.
-		global::System.Collections.Generic.List<global::System.String> list78 = value.ItemBundles;
-		if (list78 != null)
+		global::System.Collections.Generic.List<global::System.String> itemBundles = value.ItemBundles;
+		if (itemBundles != null)
 		{
-			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator79 = list78.GetEnumerator();
+			global::System.Collections.Generic.List<global::System.String>.Enumerator enumerator = itemBundles.GetEnumerator();
 			try
 			{
-				while (enumerator79.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					global::System.String val80 = enumerator79.Current;
+					global::System.String current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(33, WireType.String, writer);
-					ProtoWriter.WriteString(val80, writer);
+					ProtoWriter.WriteString(current, writer);
 				}
 			}
 			finally
 			{
-				enumerator79.Dispose();
+				enumerator.Dispose();
 			}
 		}
 	}
