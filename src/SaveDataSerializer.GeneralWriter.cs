@@ -62,16 +62,16 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		if (general.AllTimeCompletedQuests != null)
 		{
 			List<string> allTimeCompletedQuests = general.AllTimeCompletedQuests;
-			using (List<string>.Enumerator enumerator2 = allTimeCompletedQuests.GetEnumerator())
+			using (List<string>.Enumerator enumerator = allTimeCompletedQuests.GetEnumerator())
 			{
-				while (enumerator2.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					string current2 = enumerator2.Current;
+					string current = enumerator.Current;
 					// Each quest name is written as a separate field-5 entry. Duplicates and the
 					// list order are kept as they are in the list. Fields 7 and 34 are written the
 					// same way.
 					ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
-					ProtoWriter.WriteString(current2, writer);
+					ProtoWriter.WriteString(current, writer);
 				}
 			}
 		}
@@ -84,30 +84,30 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		if (general.MagazineContentUnlocked != null)
 		{
 			List<string> magazineContentUnlocked = general.MagazineContentUnlocked;
-			using (List<string>.Enumerator enumerator3 = magazineContentUnlocked.GetEnumerator())
+			using (List<string>.Enumerator enumerator = magazineContentUnlocked.GetEnumerator())
 			{
-				while (enumerator3.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					string current3 = enumerator3.Current;
+					string current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
-					ProtoWriter.WriteString(current3, writer);
+					ProtoWriter.WriteString(current, writer);
 				}
 			}
 		}
 		if (general.ActiveDailyChallenges != null)
 		{
 			List<SaveData.DailyChallenge> activeDailyChallenges = general.ActiveDailyChallenges;
-			using (List<SaveData.DailyChallenge>.Enumerator enumerator4 = activeDailyChallenges.GetEnumerator())
+			using (List<SaveData.DailyChallenge>.Enumerator enumerator = activeDailyChallenges.GetEnumerator())
 			{
-				while (enumerator4.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					SaveData.DailyChallenge current4 = enumerator4.Current;
+					SaveData.DailyChallenge current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(8, WireType.String, writer);
 					// Passing the instance lets protobuf-net track it while its nested message is
 					// open. The class-typed sub-items (fields 8, 15, 16, 17, 24 and 33) do this as
 					// well.
-					SubItemToken challengeToken = ProtoWriter.StartSubItem(current4, writer);
-					Write(current4, writer);
+					SubItemToken challengeToken = ProtoWriter.StartSubItem(current, writer);
+					Write(current, writer);
 					ProtoWriter.EndSubItem(challengeToken, writer);
 				}
 			}
@@ -141,14 +141,14 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		if (general.UnibillStorage != null)
 		{
 			Dictionary<string, string> unibillStorage = general.UnibillStorage;
-			using (Dictionary<string, string>.Enumerator enumerator5 = unibillStorage.GetEnumerator())
+			using (Dictionary<string, string>.Enumerator enumerator = unibillStorage.GetEnumerator())
 			{
-				while (enumerator5.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					KeyValuePair<string, string> current5 = enumerator5.Current;
+					KeyValuePair<string, string> current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(14, WireType.String, writer);
 					SubItemToken storageToken = ProtoWriter.StartSubItem(null, writer);
-					Write(current5, writer);
+					Write(current, writer);
 					ProtoWriter.EndSubItem(storageToken, writer);
 				}
 			}
@@ -216,14 +216,14 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		if (general.Hotkeys != null)
 		{
 			List<SaveData.General.InputKey> hotkeys = general.Hotkeys;
-			using (List<SaveData.General.InputKey>.Enumerator enumerator6 = hotkeys.GetEnumerator())
+			using (List<SaveData.General.InputKey>.Enumerator enumerator = hotkeys.GetEnumerator())
 			{
-				while (enumerator6.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					SaveData.General.InputKey current6 = enumerator6.Current;
+					SaveData.General.InputKey current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(24, WireType.String, writer);
-					SubItemToken hotkeyToken = ProtoWriter.StartSubItem(current6, writer);
-					Write(current6, writer);
+					SubItemToken hotkeyToken = ProtoWriter.StartSubItem(current, writer);
+					Write(current, writer);
 					ProtoWriter.EndSubItem(hotkeyToken, writer);
 				}
 			}
@@ -315,14 +315,14 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		if (general.RewardedItems != null)
 		{
 			List<SaveData.Item> rewardedItems = general.RewardedItems;
-			using (List<SaveData.Item>.Enumerator enumerator7 = rewardedItems.GetEnumerator())
+			using (List<SaveData.Item>.Enumerator enumerator = rewardedItems.GetEnumerator())
 			{
-				while (enumerator7.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					SaveData.Item current7 = enumerator7.Current;
+					SaveData.Item current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(33, WireType.String, writer);
-					SubItemToken rewardedItemToken = ProtoWriter.StartSubItem(current7, writer);
-					Write(current7, writer);
+					SubItemToken rewardedItemToken = ProtoWriter.StartSubItem(current, writer);
+					Write(current, writer);
 					ProtoWriter.EndSubItem(rewardedItemToken, writer);
 				}
 			}
@@ -330,13 +330,13 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		if (general.ItemBundles != null)
 		{
 			List<string> itemBundles = general.ItemBundles;
-			using (List<string>.Enumerator enumerator8 = itemBundles.GetEnumerator())
+			using (List<string>.Enumerator enumerator = itemBundles.GetEnumerator())
 			{
-				while (enumerator8.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					string current8 = enumerator8.Current;
+					string current = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(34, WireType.String, writer);
-					ProtoWriter.WriteString(current8, writer);
+					ProtoWriter.WriteString(current, writer);
 				}
 			}
 		}
