@@ -4,8 +4,8 @@ public sealed partial class SaveDataSerializer : ProtoBuf.Meta.TypeModel
 {
 	static SaveData.SecretEncounter Read(SaveData.SecretEncounter obj, ProtoBuf.ProtoReader reader)
 	{
-		SecretEncounterState tmp5 = default(SecretEncounterState);
-		SubEncounterState tmp8 = default(SubEncounterState);
+		SecretEncounterState secretEncounterState = default(SecretEncounterState);
+		SubEncounterState subEncounterState = default(SubEncounterState);
 		int num;
 		// Fields may arrive in any order and may repeat; a repeated scalar field simply overwrites
 		// the earlier value. A header of zero or less ends the message.
@@ -59,34 +59,33 @@ public sealed partial class SaveDataSerializer : ProtoBuf.Meta.TypeModel
 									}
 									else
 									{
-										tmp5 = SecretEncounterState.Expired;
+										secretEncounterState = SecretEncounterState.Expired;
 									}
 								}
 								else
 								{
-									tmp5 = SecretEncounterState.Unlocked;
+									secretEncounterState = SecretEncounterState.Unlocked;
 								}
 							}
 							else
 							{
-								tmp5 = SecretEncounterState.CompletedExtra;
+								secretEncounterState = SecretEncounterState.CompletedExtra;
 							}
 						}
 						else
 						{
-							tmp5 = SecretEncounterState.Completed;
+							secretEncounterState = SecretEncounterState.Completed;
 						}
 					}
 					else
 					{
-						tmp5 = SecretEncounterState.InProgress;
+						secretEncounterState = SecretEncounterState.InProgress;
 					}
 				}
 				else
 				{
-					tmp5 = SecretEncounterState.Locked;
+					secretEncounterState = SecretEncounterState.Locked;
 				}
-				SecretEncounterState secretEncounterState = tmp5;
 				obj.State = secretEncounterState;
 				break;
 			}
@@ -127,29 +126,28 @@ public sealed partial class SaveDataSerializer : ProtoBuf.Meta.TypeModel
 								}
 								else
 								{
-									tmp8 = SubEncounterState.Unlocked;
+									subEncounterState = SubEncounterState.Unlocked;
 								}
 							}
 							else
 							{
-								tmp8 = SubEncounterState.CompletedExtra;
+								subEncounterState = SubEncounterState.CompletedExtra;
 							}
 						}
 						else
 						{
-							tmp8 = SubEncounterState.Completed;
+							subEncounterState = SubEncounterState.Completed;
 						}
 					}
 					else
 					{
-						tmp8 = SubEncounterState.InProgress;
+						subEncounterState = SubEncounterState.InProgress;
 					}
 				}
 				else
 				{
-					tmp8 = SubEncounterState.Locked;
+					subEncounterState = SubEncounterState.Locked;
 				}
-				SubEncounterState subEncounterState = tmp8;
 				obj.SubEncounterState = subEncounterState;
 				break;
 			}
@@ -427,7 +425,7 @@ public sealed partial class SaveDataSerializer : ProtoBuf.Meta.TypeModel
 				System.Collections.Generic.Dictionary<AchievementID, int> dictionary2 = dictionary;
 				if (dictionary == null)
 				{
-					dictionary = (dictionary = new System.Collections.Generic.Dictionary<AchievementID, int>());
+					dictionary = new System.Collections.Generic.Dictionary<AchievementID, int>();
 				}
 				int fieldNumber = reader.FieldNumber;
 				// All consecutive field-1 entries are consumed in one pass; TryReadFieldHeader
@@ -435,13 +433,10 @@ public sealed partial class SaveDataSerializer : ProtoBuf.Meta.TypeModel
 				// handles.
 				do
 				{
-					object obj2 = dictionary;
-					System.Collections.Generic.KeyValuePair<AchievementID, int> keyValuePair;
-					System.Collections.Generic.KeyValuePair<AchievementID, int> keyValuePair2 = keyValuePair = default(System.Collections.Generic.KeyValuePair<AchievementID, int>);
 					ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-					System.Collections.Generic.KeyValuePair<AchievementID, int> keyValuePair3 = Read(keyValuePair2, reader);
+					System.Collections.Generic.KeyValuePair<AchievementID, int> keyValuePair = Read(default(System.Collections.Generic.KeyValuePair<AchievementID, int>), reader);
 					ProtoBuf.ProtoReader.EndSubItem(subItemToken, reader);
-					((System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<AchievementID, int>>)obj2).Add(keyValuePair3);
+					((System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<AchievementID, int>>)dictionary).Add(keyValuePair);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				// Progress is assigned back only when the dictionary was created here; an existing
@@ -712,8 +707,8 @@ public sealed partial class SaveDataSerializer : ProtoBuf.Meta.TypeModel
 
 	static SaveData.DailyChallenge Read(SaveData.DailyChallenge obj, ProtoBuf.ProtoReader reader)
 	{
-		SaveData.DailyChallenge.ChallengeType tmp16 = default(SaveData.DailyChallenge.ChallengeType);
-		SaveData.DailyChallenge.RewardType tmp23 = default(SaveData.DailyChallenge.RewardType);
+		SaveData.DailyChallenge.ChallengeType challengeType = default(SaveData.DailyChallenge.ChallengeType);
+		SaveData.DailyChallenge.RewardType rewardType = default(SaveData.DailyChallenge.RewardType);
 		int num;
 		while ((num = reader.ReadFieldHeader()) > 0)
 		{
@@ -811,39 +806,38 @@ public sealed partial class SaveDataSerializer : ProtoBuf.Meta.TypeModel
 										}
 										else
 										{
-											tmp16 = SaveData.DailyChallenge.ChallengeType.KillWithoutBeingHit;
+											challengeType = SaveData.DailyChallenge.ChallengeType.KillWithoutBeingHit;
 										}
 									}
 									else
 									{
-										tmp16 = SaveData.DailyChallenge.ChallengeType.Clear;
+										challengeType = SaveData.DailyChallenge.ChallengeType.Clear;
 									}
 								}
 								else
 								{
-									tmp16 = SaveData.DailyChallenge.ChallengeType.SkillKill;
+									challengeType = SaveData.DailyChallenge.ChallengeType.SkillKill;
 								}
 							}
 							else
 							{
-								tmp16 = SaveData.DailyChallenge.ChallengeType.UndeadSuperKill;
+								challengeType = SaveData.DailyChallenge.ChallengeType.UndeadSuperKill;
 							}
 						}
 						else
 						{
-							tmp16 = SaveData.DailyChallenge.ChallengeType.UndeadKill;
+							challengeType = SaveData.DailyChallenge.ChallengeType.UndeadKill;
 						}
 					}
 					else
 					{
-						tmp16 = SaveData.DailyChallenge.ChallengeType.SuperKill;
+						challengeType = SaveData.DailyChallenge.ChallengeType.SuperKill;
 					}
 				}
 				else
 				{
-					tmp16 = SaveData.DailyChallenge.ChallengeType.Kill;
+					challengeType = SaveData.DailyChallenge.ChallengeType.Kill;
 				}
-				SaveData.DailyChallenge.ChallengeType challengeType = tmp16;
 				obj.type = challengeType;
 				break;
 			}
@@ -867,19 +861,18 @@ public sealed partial class SaveDataSerializer : ProtoBuf.Meta.TypeModel
 						}
 						else
 						{
-							tmp23 = SaveData.DailyChallenge.RewardType.SpecificItem;
+							rewardType = SaveData.DailyChallenge.RewardType.SpecificItem;
 						}
 					}
 					else
 					{
-						tmp23 = SaveData.DailyChallenge.RewardType.RandomItem;
+						rewardType = SaveData.DailyChallenge.RewardType.RandomItem;
 					}
 				}
 				else
 				{
-					tmp23 = SaveData.DailyChallenge.RewardType.Bonus;
+					rewardType = SaveData.DailyChallenge.RewardType.Bonus;
 				}
-				SaveData.DailyChallenge.RewardType rewardType = tmp23;
 				obj.rewardType = rewardType;
 				break;
 			}
@@ -1022,18 +1015,15 @@ public sealed partial class SaveDataSerializer : ProtoBuf.Meta.TypeModel
 					System.Collections.Generic.Dictionary<GoodieSlot, string> dictionary2 = dictionary;
 					if (dictionary == null)
 					{
-						dictionary = (dictionary = new System.Collections.Generic.Dictionary<GoodieSlot, string>());
+						dictionary = new System.Collections.Generic.Dictionary<GoodieSlot, string>();
 					}
 					int fieldNumber = reader.FieldNumber;
 					do
 					{
-						object obj2 = dictionary;
-						System.Collections.Generic.KeyValuePair<GoodieSlot, string> keyValuePair;
-						System.Collections.Generic.KeyValuePair<GoodieSlot, string> keyValuePair2 = keyValuePair = default(System.Collections.Generic.KeyValuePair<GoodieSlot, string>);
 						ProtoBuf.SubItemToken subItemToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-						System.Collections.Generic.KeyValuePair<GoodieSlot, string> keyValuePair3 = Read(keyValuePair2, reader);
+						System.Collections.Generic.KeyValuePair<GoodieSlot, string> keyValuePair = Read(default(System.Collections.Generic.KeyValuePair<GoodieSlot, string>), reader);
 						ProtoBuf.ProtoReader.EndSubItem(subItemToken, reader);
-						((System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<GoodieSlot, string>>)obj2).Add(keyValuePair3);
+						((System.Collections.Generic.ICollection<System.Collections.Generic.KeyValuePair<GoodieSlot, string>>)dictionary).Add(keyValuePair);
 					}
 					while (reader.TryReadFieldHeader(fieldNumber));
 					// Same rule as for Progress: ActiveGoodies is only assigned when a new
@@ -1058,7 +1048,7 @@ public sealed partial class SaveDataSerializer : ProtoBuf.Meta.TypeModel
 				System.Collections.Generic.List<string> list2 = list;
 				if (list == null)
 				{
-					list = (list = new System.Collections.Generic.List<string>());
+					list = new System.Collections.Generic.List<string>();
 				}
 				int fieldNumber2 = reader.FieldNumber;
 				// Each field-1 occurrence appends one string, so order and duplicates in the
