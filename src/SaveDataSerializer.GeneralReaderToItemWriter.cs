@@ -358,8 +358,7 @@ public sealed partial class SaveDataSerializer : TypeModel
         List<SaveData.JsonItem> items = value.Items;
         // A null Items list writes nothing; on reading, the list is created only if at least one
         // item is present, so null and empty both come back null.
-        if (items == null) {  }
-        else
+        if (items != null)
         {
             foreach (SaveData.JsonItem item in items)
             {
@@ -423,18 +422,15 @@ public sealed partial class SaveDataSerializer : TypeModel
     {
         if (value.GetType() != typeof(SaveData.AccountData)) { TypeModel.ThrowUnexpectedSubtype(typeof(SaveData.AccountData), value.GetType()); }
         string email = value.Email;
-        if (email == null) {  }
-        else { ProtoWriter.WriteFieldHeader(1, WireType.String, dest); ProtoWriter.WriteString(email, dest); }
+        if (email != null) { ProtoWriter.WriteFieldHeader(1, WireType.String, dest); ProtoWriter.WriteString(email, dest); }
 
 
         string password = value.Password;
-        if (password == null) {  }
-        else { ProtoWriter.WriteFieldHeader(2, WireType.String, dest); ProtoWriter.WriteString(password, dest); }
+        if (password != null) { ProtoWriter.WriteFieldHeader(2, WireType.String, dest); ProtoWriter.WriteString(password, dest); }
 
 
         string token = value.Token;
-        if (token == null) {  }
-        else { ProtoWriter.WriteFieldHeader(3, WireType.String, dest); ProtoWriter.WriteString(token, dest); }
+        if (token != null) { ProtoWriter.WriteFieldHeader(3, WireType.String, dest); ProtoWriter.WriteString(token, dest); }
 
     }
     /// <summary>
@@ -485,8 +481,7 @@ public sealed partial class SaveDataSerializer : TypeModel
         if (version != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(version, dest); }
 
         Dictionary<string, string> configDictionary = value.ConfigDictionary;
-        if (configDictionary == null) {  }
-        else
+        if (configDictionary != null)
         {
             foreach (KeyValuePair<string, string> entry in configDictionary)
             {
@@ -595,8 +590,7 @@ public sealed partial class SaveDataSerializer : TypeModel
         // Rejects subclasses so they are not written as a plain Item with their extra state lost.
         if (value.GetType() != typeof(SaveData.Item)) { TypeModel.ThrowUnexpectedSubtype(typeof(SaveData.Item), value.GetType()); }
         string name = value.Name;
-        if (name == null) {  }
-        else { ProtoWriter.WriteFieldHeader(1, WireType.String, dest); ProtoWriter.WriteString(name, dest); }
+        if (name != null) { ProtoWriter.WriteFieldHeader(1, WireType.String, dest); ProtoWriter.WriteString(name, dest); }
 
 
         int quantity = value.Quantity;
@@ -606,8 +600,7 @@ public sealed partial class SaveDataSerializer : TypeModel
 
 
         string charm = value.Charm;
-        if (charm == null) {  }
-        else { ProtoWriter.WriteFieldHeader(3, WireType.String, dest); ProtoWriter.WriteString(charm, dest); }
+        if (charm != null) { ProtoWriter.WriteFieldHeader(3, WireType.String, dest); ProtoWriter.WriteString(charm, dest); }
 
 
         int enchantmentLevel = value.EnchantmentLevel;
@@ -616,8 +609,7 @@ public sealed partial class SaveDataSerializer : TypeModel
         // Each save index is written as its own unpacked varint with field 5 and no length prefix;
         // a negative int32 varint takes 10 bytes.
         List<int> givenToSave = value.GivenToSave;
-        if (givenToSave == null) {  }
-        else
+        if (givenToSave != null)
         {
             foreach (int saveIndex in givenToSave)
             {
