@@ -14,10 +14,7 @@ int field;
 // value is stored.
 while((field = reader.ReadFieldHeader()) > 0) {
 string text;
-if(field != 1)
-{
-}
-else
+if(field == 1)
 {
 if(account == null)
 {
@@ -33,10 +30,7 @@ account.Id = text;
 }
 continue;
 }
-if(field != 2)
-{
-}
-else
+if(field == 2)
 {
 if(account == null)
 {
@@ -51,10 +45,7 @@ account.Email = text;
 }
 continue;
 }
-if(field != 3)
-{
-}
-else
+if(field == 3)
 {
 if(account == null)
 {
@@ -69,10 +60,7 @@ account.PasswordHash = text;
 }
 continue;
 }
-if(field != 4)
-{
-}
-else
+if(field == 4)
 {
 if(account == null)
 {
@@ -88,10 +76,7 @@ account.Token = text;
 continue;
 }
 bool flag;
-if(field != 5)
-{
-}
-else
+if(field == 5)
 {
 if(account == null)
 {
@@ -103,10 +88,7 @@ flag = reader.ReadBoolean();
 account.OptOut = flag;
 continue;
 }
-if(field != 6)
-{
-}
-else
+if(field == 6)
 {
 if(account == null)
 {
@@ -197,10 +179,7 @@ ProtoBuf.ProtoReader reader)
 int field;
 while((field = reader.ReadFieldHeader()) > 0) {
 int value;
-if(field != 1)
-{
-}
-else
+if(field == 1)
 {
 if(inputKey == null)
 {
@@ -212,10 +191,7 @@ value = reader.ReadInt32();
 inputKey.Type = value;
 continue;
 }
-if(field != 2)
-{
-}
-else
+if(field == 2)
 {
 if(inputKey == null)
 {
@@ -227,10 +203,7 @@ value = reader.ReadInt32();
 inputKey.Key = value;
 continue;
 }
-if(field != 3)
-{
-}
-else
+if(field == 3)
 {
 if(inputKey == null)
 {
@@ -242,10 +215,7 @@ value = reader.ReadInt32();
 inputKey.ControllerInput = value;
 continue;
 }
-if(field != 4)
-{
-}
-else
+if(field == 4)
 {
 if(inputKey == null)
 {
@@ -261,10 +231,7 @@ inputKey.Event = eventName;
 }
 continue;
 }
-if(field != 5)
-{
-}
-else
+if(field == 5)
 {
 if(inputKey == null)
 {
@@ -276,10 +243,7 @@ bool hold = reader.ReadBoolean();
 inputKey.Hold = hold;
 continue;
 }
-if(field != 6)
-{
-}
-else
+if(field == 6)
 {
 if(inputKey == null)
 {
@@ -434,10 +398,7 @@ ProtoBuf.ProtoReader reader)
 int field;
 while((field = reader.ReadFieldHeader()) > 0) {
 string text;
-if(field != 1)
-{
-}
-else
+if(field == 1)
 {
 if(jsonItem == null)
 {
@@ -452,10 +413,7 @@ jsonItem.itemSparkId = text;
 }
 continue;
 }
-if(field != 2)
-{
-}
-else
+if(field == 2)
 {
 if(jsonItem == null)
 {
@@ -635,10 +593,7 @@ ProtoBuf.ProtoReader reader)
 int field;
 while((field = reader.ReadFieldHeader()) > 0) {
 int number;
-if(field != 1)
-{
-}
-else
+if(field == 1)
 {
 if(floor == null)
 {
@@ -653,10 +608,7 @@ continue;
 List<SaveData.Item> uniqueItems;
 List<SaveData.Item> list;
 ProtoBuf.SubItemToken token;
-if(field != 2)
-{
-}
-else
+if(field == 2)
 {
 if(floor == null)
 {
@@ -687,10 +639,7 @@ floor.uniqueItems = list;
 }
 continue;
 }
-if(field != 3)
-{
-}
-else
+if(field == 3)
 {
 if(floor == null)
 {
@@ -715,10 +664,7 @@ floor.rooms = list2;
 }
 continue;
 }
-if(field != 4)
-{
-}
-else
+if(field == 4)
 {
 if(floor == null)
 {
