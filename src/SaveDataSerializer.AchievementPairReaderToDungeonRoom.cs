@@ -221,32 +221,30 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
         global::System.Collections.Generic.List<int> nearbyRooms = obj.nearbyRooms;
         if (nearbyRooms != null)
         {
-            global::System.Collections.Generic.List<int> list = nearbyRooms;
-            using (global::System.Collections.Generic.List<int>.Enumerator enumerator = list.GetEnumerator())
+            using (global::System.Collections.Generic.List<int>.Enumerator enumerator = nearbyRooms.GetEnumerator())
             {
                 while (enumerator.MoveNext())
                 {
-                    int num = enumerator.Current;
+                    int nearbyRoom = enumerator.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
-                    global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+                    global::ProtoBuf.ProtoWriter.WriteInt32(nearbyRoom, writer);
                 }
             }
         }
         global::System.Collections.Generic.List<SaveData.DungeonEvent> dungeonEvents = obj.dungeonEvents;
         if (dungeonEvents != null)
         {
-            global::System.Collections.Generic.List<SaveData.DungeonEvent> list2 = dungeonEvents;
-            using (global::System.Collections.Generic.List<SaveData.DungeonEvent>.Enumerator enumerator2 = list2.GetEnumerator())
+            using (global::System.Collections.Generic.List<SaveData.DungeonEvent>.Enumerator enumerator = dungeonEvents.GetEnumerator())
             {
-                while (enumerator2.MoveNext())
+                while (enumerator.MoveNext())
                 {
-                    SaveData.DungeonEvent obj2 = enumerator2.Current;
+                    SaveData.DungeonEvent dungeonEvent = enumerator.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, writer);
                     // Events and cells are written as length-delimited sub-messages. The
                     // StartSubItem and EndSubItem pair fills in the length, so they must always be
                     // balanced around the nested Write.
-                    global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(obj2, writer);
-                    SaveDataSerializer.Write(obj2, writer);
+                    global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(dungeonEvent, writer);
+                    Write(dungeonEvent, writer);
                     global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                 }
             }
@@ -254,16 +252,15 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
         global::System.Collections.Generic.List<SaveData.Cell> ownCells = obj.ownCells;
         if (ownCells != null)
         {
-            global::System.Collections.Generic.List<SaveData.Cell> list3 = ownCells;
-            using (global::System.Collections.Generic.List<SaveData.Cell>.Enumerator enumerator3 = list3.GetEnumerator())
+            using (global::System.Collections.Generic.List<SaveData.Cell>.Enumerator enumerator = ownCells.GetEnumerator())
             {
-                while (enumerator3.MoveNext())
+                while (enumerator.MoveNext())
                 {
-                    SaveData.Cell obj3 = enumerator3.Current;
+                    SaveData.Cell cell = enumerator.Current;
                     global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.String, writer);
-                    global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoWriter.StartSubItem(obj3, writer);
-                    SaveDataSerializer.Write(obj3, writer);
-                    global::ProtoBuf.ProtoWriter.EndSubItem(token2, writer);
+                    global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(cell, writer);
+                    Write(cell, writer);
+                    global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
                 }
             }
         }
@@ -396,7 +393,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                         global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoReader.StartSubItem(reader);
                         // Each element is read into a fresh object because null is passed in, so
                         // list items never share state with earlier entries.
-                        SaveData.DungeonEvent value2 = SaveDataSerializer.Read((SaveData.DungeonEvent)null, reader);
+                        SaveData.DungeonEvent value2 = Read((SaveData.DungeonEvent)null, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token2, reader);
                         list3.Add(value2);
                     }
@@ -420,7 +417,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                     do
                     {
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader);
-                        SaveData.Cell value = SaveDataSerializer.Read((SaveData.Cell)null, reader);
+                        SaveData.Cell value = Read((SaveData.Cell)null, reader);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, reader);
                         list.Add(value);
                     }

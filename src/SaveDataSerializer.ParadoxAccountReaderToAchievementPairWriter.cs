@@ -536,8 +536,7 @@ ProtoBuf.ProtoWriter.WriteInt32(floorIndex, writer);
 List<SaveData.Item> uniqueItems = floor.uniqueItems;
 if(uniqueItems != null)
 {
-List<SaveData.Item> list = uniqueItems;
-using (List<SaveData.Item>.Enumerator enumerator = list.GetEnumerator())
+using (List<SaveData.Item>.Enumerator enumerator = uniqueItems.GetEnumerator())
 {
 while(enumerator.MoveNext()) {
 SaveData.Item item = enumerator.Current;
@@ -553,8 +552,7 @@ ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 List<SaveData.DungeonRoom> rooms = floor.rooms;
 if(rooms != null)
 {
-List<SaveData.DungeonRoom> list = rooms;
-using (List<SaveData.DungeonRoom>.Enumerator enumerator = list.GetEnumerator())
+using (List<SaveData.DungeonRoom>.Enumerator enumerator = rooms.GetEnumerator())
 {
 while(enumerator.MoveNext()) {
 SaveData.DungeonRoom dungeonRoom = enumerator.Current;
@@ -568,8 +566,7 @@ ProtoBuf.ProtoWriter.EndSubItem(token, writer);
 List<int> visitedRooms = floor.visitedRooms;
 if(visitedRooms != null)
 {
-List<int> list = visitedRooms;
-using (List<int>.Enumerator enumerator = list.GetEnumerator())
+using (List<int>.Enumerator enumerator = visitedRooms.GetEnumerator())
 {
 while(enumerator.MoveNext()) {
 int roomIndex = enumerator.Current;
