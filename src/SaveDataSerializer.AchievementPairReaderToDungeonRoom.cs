@@ -7,9 +7,9 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static global::System.Collections.Generic.KeyValuePair<AchievementID, int> Read(global::System.Collections.Generic.KeyValuePair<AchievementID, int> obj, global::ProtoBuf.ProtoReader reader)
     {
-        AchievementID k = default(AchievementID);
-        AchievementID have_Key = obj.Key;
-        int have_Value = obj.Value;
+        AchievementID achievementID = default(AchievementID);
+        AchievementID key = obj.Key;
+        int value = obj.Value;
         int num;
         while ((num = reader.ReadFieldHeader()) > 0)
         {
@@ -17,23 +17,23 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
             {
                 case 1:
                     {
-                        int num2 = reader.ReadInt32();
+                        int number = reader.ReadInt32();
                         // Only 0 through 33 are accepted as an AchievementID. Anything outside
                         // that range throws, so a value added to the enum past 33 must also widen
                         // this check or saves holding it will fail to load.
-                        if (num2 >= 0 && num2 <= 33)
+                        if (number >= 0 && number <= 33)
                         {
-                            k = (AchievementID)num2;
+                            achievementID = (AchievementID)number;
                         }
                         else
                         {
-                            reader.ThrowEnumException(typeof(AchievementID), num2);
+                            reader.ThrowEnumException(typeof(AchievementID), number);
                         }
-                        have_Key = k;
+                        key = achievementID;
                         break;
                     }
                 case 2:
-                    have_Value = reader.ReadInt32();
+                    value = reader.ReadInt32();
                     break;
                 default:
                     reader.SkipField();
@@ -42,7 +42,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
         }
         // KeyValuePair is immutable, so the result is rebuilt from the collected parts rather than
         // updated in place.
-        obj = new global::System.Collections.Generic.KeyValuePair<AchievementID, int>(have_Key, have_Value);
+        obj = new global::System.Collections.Generic.KeyValuePair<AchievementID, int>(key, value);
         return obj;
     }
 
@@ -117,8 +117,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
         GoodieSlot key = obj.Key;
         string value = obj.Value;
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        GoodieSlot goodieSlot = key;
-        int slot = (int)goodieSlot;
+        int slot = (int)key;
         // GoodieSlot is limited to 0 through 19 on both write and read.
         if (slot >= 0 && slot <= 19)
         {
@@ -126,7 +125,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
         }
         else
         {
-            global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, goodieSlot);
+            global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, key);
         }
         if (value != null)
         {
@@ -137,8 +136,8 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 
     private static global::System.Collections.Generic.KeyValuePair<GoodieSlot, string> Read(global::System.Collections.Generic.KeyValuePair<GoodieSlot, string> obj, global::ProtoBuf.ProtoReader reader)
     {
-        GoodieSlot k = default(GoodieSlot);
-        GoodieSlot have_Key = obj.Key;
+        GoodieSlot goodieSlot = default(GoodieSlot);
+        GoodieSlot key = obj.Key;
         string text = obj.Value;
         int num;
         while ((num = reader.ReadFieldHeader()) > 0)
@@ -147,16 +146,16 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
             {
                 case 1:
                 {
-                    int num2 = reader.ReadInt32();
-                    if (num2 >= 0 && num2 <= 19)
+                    int number = reader.ReadInt32();
+                    if (number >= 0 && number <= 19)
                     {
-                        k = (GoodieSlot)num2;
+                        goodieSlot = (GoodieSlot)number;
                     }
                     else
                     {
-                        reader.ThrowEnumException(typeof(GoodieSlot), num2);
+                        reader.ThrowEnumException(typeof(GoodieSlot), number);
                     }
-                    have_Key = k;
+                    key = goodieSlot;
                     break;
                 }
                 case 2:
@@ -175,7 +174,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                     break;
             }
         }
-        obj = new global::System.Collections.Generic.KeyValuePair<GoodieSlot, string>(have_Key, text);
+        obj = new global::System.Collections.Generic.KeyValuePair<GoodieSlot, string>(key, text);
         return obj;
     }
 
