@@ -7,13 +7,13 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
     /// </summary>
     private static global::SaveData.Campaign Read(global::SaveData.Campaign instance, global::ProtoBuf.ProtoReader source)
     {
-        int _;
+        int field;
         // ReadFieldHeader returns 0 at the end of the current message, so the loop stops there.
         // Fields may arrive in any order, and each branch handles exactly one field number.
-        while ((_ = source.ReadFieldHeader()) > 0)
+        while ((field = source.ReadFieldHeader()) > 0)
         {
             int _fieldNumber;
-            if(_ == 1) {
+            if(field == 1) {
                 global::SaveData.Campaign __standardValue;
                 // The object is created lazily and registered with NoteObject before any nested
                 // read. If reference tracking is used, later references inside nested items can
@@ -24,7 +24,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 __standardValue.SlotNumber = tmp;
                 instance = __standardValue;
                 continue;
-            } else if(_ == 2) {
+            } else if(field == 2) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 global::System.DateTime tmp = default(global::System.DateTime);
@@ -32,7 +32,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 __standardValue.LastSaved = tmp;
                 instance = __standardValue;
                 continue;
-            } else if(_ == 3) {
+            } else if(field == 3) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 // An existing Inventory list is reused and new items are appended to it. Only when
@@ -64,7 +64,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 4) {
+            } else if(field == 4) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 global::System.Collections.Generic.List<global::SaveData.Item> __list, oldVal = __list = __standardValue.Stash;
@@ -85,7 +85,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 5) {
+            } else if(field == 5) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 global::System.Collections.Generic.List<global::SaveData.Character> __list, oldVal = __list = __standardValue.TableCharacters;
@@ -105,7 +105,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 6) {
+            } else if(field == 6) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 bool tmp = default(bool);
@@ -113,7 +113,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 __standardValue.IntroShown = tmp;
                 instance = __standardValue;
                 continue;
-            } else if(_ == 7) {
+            } else if(field == 7) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 bool tmp = default(bool);
@@ -121,7 +121,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 __standardValue.TutorialShown = tmp;
                 instance = __standardValue;
                 continue;
-            } else if(_ == 8) {
+            } else if(field == 8) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 // ReadString gives the text of a length-prefixed field. A zero-length value sets
@@ -132,7 +132,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 9) {
+            } else if(field == 9) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 // The current quest is passed in, so a Quest already on the instance is merged
@@ -150,7 +150,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 10) {
+            } else if(field == 10) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 global::System.Collections.Generic.List<string> __list, oldVal = __list = __standardValue.CompletedQuests;
@@ -167,7 +167,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 11) {
+            } else if(field == 11) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 string tmp = source.ReadString();
@@ -176,7 +176,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 12) {
+            } else if(field == 12) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 int tmp = default(int);
@@ -184,7 +184,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 __standardValue.CampaingDuration = tmp;
                 instance = __standardValue;
                 continue;
-            } else if(_ == 13) {
+            } else if(field == 13) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 // Like CurrentQuest, an existing Dungeon object is merged into, and the property
@@ -199,7 +199,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 14) {
+            } else if(field == 14) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 // An existing SecretEncounter is reused as the merge target in the same way.
@@ -213,7 +213,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 15) {
+            } else if(field == 15) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 // Tavern characters follow the same pattern as table characters: fresh elements,
@@ -234,7 +234,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 16) {
+            } else if(field == 16) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 bool tmp = default(bool);
@@ -242,7 +242,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 __standardValue.InitialQuestCompleted = tmp;
                 instance = __standardValue;
                 continue;
-            } else if(_ == 17) {
+            } else if(field == 17) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 // Each dictionary entry arrives as its own sub-item holding one key/value pair.
@@ -270,7 +270,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 18) {
+            } else if(field == 18) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 // CluesFound is filled like PlacesVisited. Adding through ICollection throws if a
@@ -296,7 +296,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 19) {
+            } else if(field == 19) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 // Secret names are appended to any existing list, so reading into a populated
@@ -313,7 +313,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 20) {
+            } else if(field == 20) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 global::System.Collections.Generic.List<string> __list, oldVal = __list = __standardValue.UnlockedRecipes;
@@ -328,7 +328,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 21) {
+            } else if(field == 21) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 global::System.Collections.Generic.List<string> __list, oldVal = __list = __standardValue.SecretEncountersCompleted;
@@ -343,7 +343,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 22) {
+            } else if(field == 22) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 global::System.Collections.Generic.List<string> __list, oldVal = __list = __standardValue.MagazineContentProvisioned;
@@ -358,7 +358,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 23) {
+            } else if(field == 23) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 bool tmp = default(bool);
@@ -366,7 +366,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 __standardValue.NewGamePlusAvailable = tmp;
                 instance = __standardValue;
                 continue;
-            } else if(_ == 24) {
+            } else if(field == 24) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 // Monster entries are read as separate sub-items, each into a new MonsterEntry.
@@ -386,7 +386,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 25) {
+            } else if(field == 25) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 int tmp = default(int);
@@ -394,7 +394,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 __standardValue.NewGamePlus = tmp;
                 instance = __standardValue;
                 continue;
-            } else if(_ == 26) {
+            } else if(field == 26) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 bool tmp = default(bool);
@@ -402,7 +402,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 __standardValue.IsMasterEnabled = tmp;
                 instance = __standardValue;
                 continue;
-            } else if(_ == 27) {
+            } else if(field == 27) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 int tmp = default(int);
@@ -410,7 +410,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 __standardValue.NumPartyChanges = tmp;
                 instance = __standardValue;
                 continue;
-            } else if(_ == 28) {
+            } else if(field == 28) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 // An existing Achievements object is merged into; a missing field leaves it
@@ -425,7 +425,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 29) {
+            } else if(field == 29) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 bool tmp = default(bool);
@@ -433,7 +433,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 __standardValue.PinkTroglodytes = tmp;
                 instance = __standardValue;
                 continue;
-            } else if(_ == 30) {
+            } else if(field == 30) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 string tmp = source.ReadString();
@@ -442,7 +442,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 31) {
+            } else if(field == 31) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 string tmp = source.ReadString();
@@ -451,7 +451,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 32) {
+            } else if(field == 32) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 // An existing DungeonReward is the merge target, and the property is written only
@@ -466,7 +466,7 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
                 }
                 instance = __standardValue;
                 continue;
-            } else if(_ == 33) {
+            } else if(field == 33) {
                 global::SaveData.Campaign __standardValue;
                 if(instance == null) { __standardValue = new global::SaveData.Campaign(); global::ProtoBuf.ProtoReader.NoteObject(__standardValue, source); } else { __standardValue = instance; }
                 global::System.Collections.Generic.List<string> __list, oldVal = __list = __standardValue.ItemBundles;
@@ -509,24 +509,24 @@ public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 		global::ProtoBuf.SubItemToken token;
 		// The cast is done before the type test so the same reference can be passed straight to
 		// the subtype writer.
-		global::SaveData.General data_SaveFileAsGeneral = instance as global::SaveData.General;
+		global::SaveData.General general = instance as global::SaveData.General;
 		if((instance is global::SaveData.General))
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
 			// The subtype body is length-prefixed. The token from StartSubItem must be closed by
 			// EndSubItem so the prefix covers exactly what the subtype writer emitted.
 			token = global::ProtoBuf.ProtoWriter.StartSubItem(null, dest);
-			Write(data_SaveFileAsGeneral, dest);
+			Write(general, dest);
 			global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 		}
 		else
 		{
-			global::SaveData.Campaign data_SaveFileAsCampaign = instance as global::SaveData.Campaign;
+			global::SaveData.Campaign campaign = instance as global::SaveData.Campaign;
 			if((instance is global::SaveData.Campaign))
 			{
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
 				token = global::ProtoBuf.ProtoWriter.StartSubItem(null, dest);
-				Write(data_SaveFileAsCampaign, dest);
+				Write(campaign, dest);
 				global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 			else
