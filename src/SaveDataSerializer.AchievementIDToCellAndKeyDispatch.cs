@@ -1,8 +1,3 @@
-#pragma warning disable CS1591
-#pragma warning disable CS0612
-#pragma warning disable CS3021
-using global::System;
-
 public sealed partial class SaveDataSerializer : global::ProtoBuf.Meta.TypeModel
 {
     /// <summary>

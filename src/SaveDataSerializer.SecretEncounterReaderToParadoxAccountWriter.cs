@@ -1,5 +1,3 @@
-#pragma warning disable CS0108
-
 public sealed partial class SaveDataSerializer : ProtoBuf.Meta.TypeModel
 {
 	static SaveData.SecretEncounter Read(SaveData.SecretEncounter obj, ProtoBuf.ProtoReader reader)
